@@ -12,8 +12,7 @@ namespace System
       Contract.Requires(observer != null, null, "observer != null");
       Contract.Ensures(Contract.Result<IDisposable>() != null, null, "Contract.Result<IDisposable>() != null");
 
-      IDisposable d = default(IDisposable);
-      return d;
+      return default(IDisposable);
     }
 
     #endregion
