@@ -37,7 +37,7 @@ namespace System.Diagnostics.Contracts
       return result;
     }
 
-    public static bool ForAll<T>(IEnumerable<T> Collection, Predicate<T> predicate)
+    public static bool ForAll<T>(IEnumerable<T> collection, Predicate<T> predicate)
     {
       bool flag = false;
       return flag;
