@@ -8,6 +8,7 @@ namespace Example
   using System.Collections.Generic;
   using System.Linq;
   using System.Reflection;
+  using System.Reflection.Emit;
   using Lib = Observable::System;
 
   internal sealed class Source : Lib.IObservable<int>
@@ -56,7 +57,7 @@ namespace Example
           for (var i = 0; i + 10 <= il.Length; i++)
           {
             // ldstr <string token 0x70......> directly followed by call <method>
-            if (il[i] != 0x72 || il[i + 4] != 0x70 || il[i + 5] != 0x28) continue;
+            if (il[i] != OpCodes.Ldstr.Value || il[i + 4] != 0x70 || il[i + 5] != OpCodes.Call.Value) continue;
             var marker = method.Module.ResolveMethod(BitConverter.ToInt32(il, i + 6));
             if (marker.DeclaringType.Name != "Contract") continue;
             Console.WriteLine($"  {method.Name} {marker.Name} {method.Module.ResolveString(BitConverter.ToInt32(il, i + 1))}");
